@@ -87,9 +87,8 @@ namespace yr
             Cursor.Current = Cursors.WaitCursor;
             Cursor.Show();
 
-            // Advancing needs at least three entries in total and a following entry; otherwise the
-            // window stays open on the current period.
-            if (timeListe.Count > 2 && timeListe.Count > (iterator + 1))
+            // Advancing needs a following entry; otherwise the window stays open on the current period.
+            if (timeListe.Count > (iterator + 1))
             {
                 // The next period opens in a new window and this one closes, so only one of them
                 // is shown at a time.

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
@@ -23,20 +24,38 @@ namespace yr
         }
 
         [Fact]
-        public void StartApnerForstePeriodeOgSluttSomSisteVinduLukkes()
+        public void NesteViserNestePeriodeOgBlirPaaDenSiste()
         {
+            var forste = new VisTime(Program.lesVarsel(varsel).GetRange(0, 2), 0);
+            forste.Show();
+            forste.Menu.MenuItems[1].PerformClick();
+            Assert.True(forste.IsDisposed);
+            Form andre = Application.OpenForms[0];
+            Assert.Equal("2026-12-13T06:00:00", andre.Controls["dato"].Text);
+
+            andre.Menu.MenuItems[1].PerformClick();
+            Assert.False(andre.IsDisposed);
+            Assert.Same(andre, Application.OpenForms[0]);
+            Assert.Equal(1, Application.OpenForms.Count);
+            andre.Dispose();
+        }
+
+        [Fact]
+        public void ProgrammetGaarVidereEtterNesteOgSlutterNaarLukkLukkerSisteVindu()
+        {
+            var sett = new List<string>();
             Exception feil = null;
             var traad = new Thread(() =>
             {
                 var timer = new System.Windows.Forms.Timer { Interval = 200 };
                 timer.Tick += (s, e) =>
                 {
-                    timer.Stop();
                     try
                     {
                         Form form = Application.OpenForms[0];
-                        Assert.Equal("2026-12-13T00:00:00", form.Controls["dato"].Text);
-                        form.Menu.MenuItems[0].PerformClick();
+                        sett.Add(Application.OpenForms.Count + " " + form.Controls["dato"].Text);
+                        // Neste on the first window, Lukk on the second.
+                        form.Menu.MenuItems[sett.Count == 1 ? 1 : 0].PerformClick();
                     }
                     catch (Exception ex) { feil = ex; Application.ExitThread(); }
                 };
@@ -47,6 +66,7 @@ namespace yr
             traad.Start();
             Assert.True(traad.Join(20000));
             Assert.Null(feil);
+            Assert.Equal(new[] { "1 2026-12-13T00:00:00", "1 2026-12-13T06:00:00" }, sett);
         }
     }
 }
