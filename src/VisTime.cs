@@ -56,7 +56,7 @@ namespace yr
             {
                 // The plain file name is tried first; only when loading it throws is the day or
                 // night variant, such as 03n.png, tried.
-                this.pictureBox1.Image = new Bitmap("\\program files\\yr\\ikoner\\" + sNumber + ".png");
+                this.pictureBox1.Image = new Bitmap(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ikoner", sNumber + ".png"));
             }
             catch (Exception)
             {
@@ -64,7 +64,7 @@ namespace yr
                 // its current image.
                 try
                 {
-                    this.pictureBox1.Image = new Bitmap("\\program files\\yr\\ikoner\\" + sNumber + n + ".png");
+                    this.pictureBox1.Image = new Bitmap(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ikoner", sNumber + n + ".png"));
 
                 }
                 catch (Exception)

@@ -36,7 +36,7 @@ namespace yr
             andre.Menu.MenuItems[1].PerformClick();
             Assert.False(andre.IsDisposed);
             Assert.Same(andre, Application.OpenForms[0]);
-            Assert.Equal(1, Application.OpenForms.Count);
+            Assert.Single(Application.OpenForms);
             andre.Dispose();
         }
 
@@ -67,6 +67,17 @@ namespace yr
             Assert.True(traad.Join(20000));
             Assert.Null(feil);
             Assert.Equal(new[] { "1 2026-12-13T00:00:00", "1 2026-12-13T06:00:00" }, sett);
+        }
+
+        [Fact]
+        public void IkonForNattperiodeOgIngenIkonUtenFil()
+        {
+            var natt = new Time { Period = 0, SymbolNumber = 3 };
+            var ukjent = new Time { Period = 1, SymbolNumber = 99 };
+            using (var form = new VisTime(new List<Time> { natt, ukjent }, 0))
+                Assert.NotNull(((PictureBox)form.Controls["pictureBox1"]).Image);
+            using (var form = new VisTime(new List<Time> { natt, ukjent }, 1))
+                Assert.Null(((PictureBox)form.Controls["pictureBox1"]).Image);
         }
     }
 }
