@@ -39,6 +39,7 @@ namespace yr
             Time t = timeListe[iterator];
             labelTemp.Text = t.Temperature + "°C";
             dato.Text = t.From;
+            tidspunkt.Text = t.From?.Substring(t.From.IndexOf('T') + 1);
             lufttrykk.Text = t.Pressure;
             vind.Text = t.WindDirectionName + ", " + t.WindSpeedName;
             string sNumber = t.SymbolNumber.ToString();

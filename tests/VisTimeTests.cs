@@ -18,6 +18,7 @@ namespace yr
             {
                 Assert.Equal("-2°C", form.Controls["labelTemp"].Text);
                 Assert.Equal("2026-12-13T00:00:00", form.Controls["dato"].Text);
+                Assert.Equal("00:00:00", form.Controls["tidspunkt"].Text);
                 Assert.Equal("Sørvest, Lett bris", form.Controls["vind"].Text);
                 Assert.Equal("1012.3", form.Controls["lufttrykk"].Text);
             }
